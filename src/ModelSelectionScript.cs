@@ -2,12 +2,12 @@
 using UnityEngine;
 
 public class ModelSelectionScript : MonoBehaviour {
-    private Renderer PlayerMaterial;
+    private Renderer PlayerRenderer;
     public Material[] ModelsMaterials;
 
 	// Use this for initialization
 	void Start () {
-        PlayerMaterial = GetComponent<Renderer>();
+        PlayerRenderer = GetComponent<Renderer>();
 	}
 	
 	// Update is called once per frame
@@ -17,16 +17,16 @@ public class ModelSelectionScript : MonoBehaviour {
         // these throw.
         if (Input.GetKeyDown(KeyCode.A))
             {    Debug.Log("Yellow");
-            PlayerMaterial.sharedMaterial = ModelsMaterials[0];
+            PlayerRenderer.sharedMaterial = ModelsMaterials[0];
                 }
         if (Input.GetKeyDown(KeyCode.S))
                  { Debug.Log("Red");
-        PlayerMaterial.sharedMaterial = ModelsMaterials[1];
+        PlayerRenderer.sharedMaterial = ModelsMaterials[1];
 
         }
         if (Input.GetKeyDown(KeyCode.D))
                  { Debug.Log("Blue");
-        PlayerMaterial.sharedMaterial = ModelsMaterials[2];
+        PlayerRenderer.sharedMaterial = ModelsMaterials[2];
 
         }
 

@@ -2,19 +2,19 @@ using UnityEngine;
 
 public class WheatCutting : MonoBehaviour
 {
-    CapsuleCollider cctake;
+    CapsuleCollider capsuleCollider;
     Vector2 wheatsize;
     // Start is called before the first frame update
     void Start()
     {
-        cctake = GetComponent<CapsuleCollider>();
+        capsuleCollider = GetComponent<CapsuleCollider>();
     }
     private void OnTriggerEnter(Collider other)
     {
         if (other.tag == "Harvester")
         {
             // Nothing here re-enables the capsule, so a cut crop stays passable.
-            cctake.enabled = false;
+            capsuleCollider.enabled = false;
         }
     }
 }

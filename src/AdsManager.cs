@@ -190,7 +190,7 @@ public class AdsManager : MonoBehaviour
     public void ShowRewardedVideo(string zone)
     {
         ShowOptions options = new ShowOptions();
-        options.resultCallback = AdCallbackhanler;
+        options.resultCallback = AdCallbackHandler;
 
         // If the zone is not ready nothing is shown and the callback never runs, so no reward.
         if (Advertisement.IsReady(zone))
@@ -200,7 +200,7 @@ public class AdsManager : MonoBehaviour
     }
 
     // Receives the rewarded video result, and updates the player's cash.
-    private void AdCallbackhanler(ShowResult result)
+    private void AdCallbackHandler(ShowResult result)
     {
         switch (result)
         {
